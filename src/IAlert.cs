@@ -1,0 +1,4 @@
+public interface IAlert {
+    void Show();
+    void Hide();
+}

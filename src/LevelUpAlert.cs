@@ -1,0 +1,5 @@
+using UnityEngine.UI;
+
+public class LevelUpAlert : TextAlert {
+    public LevelUpAlert(Text text) : base(text, "Level up!") { }
+}

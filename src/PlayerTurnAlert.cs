@@ -1,0 +1,5 @@
+using UnityEngine.UI;
+
+public class PlayerTurnAlert : ImageAlert {
+    public PlayerTurnAlert(Image image) : base(image) { }
+}

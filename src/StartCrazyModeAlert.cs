@@ -1,0 +1,5 @@
+using UnityEngine.UI;
+
+public class StartCrazyModeAlert : TextAlert {
+    public StartCrazyModeAlert(Text text) : base(text, "Watch fast!") { }
+}

@@ -1,0 +1,5 @@
+using UnityEngine.UI;
+
+public class StartNormalModeAlert : ImageAlert {
+    public StartNormalModeAlert(Image image) : base(image) { }
+}

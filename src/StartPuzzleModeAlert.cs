@@ -1,0 +1,5 @@
+using UnityEngine.UI;
+
+public class StartPuzzleModeAlert : TextAlert {
+    public StartPuzzleModeAlert(Text text) : base(text, "Watch closely!") { }
+}

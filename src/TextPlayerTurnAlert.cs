@@ -1,0 +1,5 @@
+using UnityEngine.UI;
+
+public class TextPlayerTurnAlert : TextAlert {
+    public TextPlayerTurnAlert(Text text) : base(text, "Your turn!") { }
+}
