@@ -1,13 +1,11 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Random = UnityEngine.Random;
 
 // The normal-mode round: plays the sequence back a colour a frame, then the player repeats it.
 public class NormalModeControllerBehaviourScript : MonoBehaviour {
 
-    public static event Action OnSequenceUp;
+    public static event System.Action OnSequenceUp;
 
     [SerializeField] private Image[] colourImages;
 

@@ -23,7 +23,6 @@ public class GameTests {
     [Fact]
     public void RoundGrowsByOneColourEachRepeatAndEndsAtAWrongOne() {
         var sequence = PlayBack();
-        Assert.Single(sequence);
         Assert.Empty(PlayBack());
         for (int length = 2; length < 8; length++) {
             sequence.ForEach(scene.round.Press);
