@@ -68,7 +68,6 @@ public class GameTests {
     public void MusicKeepsOnePlayerPlaysUntilMutedAndEscapeQuits() {
         var audio = scene.music.GetComponent<AudioSource>();
         scene.Send("Awake");
-        scene.Send("Start");
         scene.Frame();
         Assert.Null(scene.copy.gameObject.GetComponent<BackgroundSoundBehaviourScript>());
         Assert.False(Application.quitRequested);
