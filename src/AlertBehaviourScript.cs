@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Object = System.Object;
 
 public class AlertBehaviourScript : UIBehaviour, IGameModeListener {
 
