@@ -31,7 +31,7 @@ public class GameTests {
             Assert.Equal(length, next.Count);
             sequence = next;
         }
-        scene.round.Press((sequence[0] + 1) % 4);
+        scene.round.Press((sequence[0] + 1) % scene.colours.Length);
         Assert.Equal("Game over!", scene.crazy.text);
         sequence.ForEach(scene.round.Press);
         Assert.Empty(PlayBack());
